@@ -1,0 +1,51 @@
+using CRM.DataAccess.Entities;
+using System.Data.Entity;
+using System.Data.Entity.SqlServer;
+using System.Data.Entity.Migrations;
+using System.Data.SqlClient;
+using System.Data.Common;
+
+namespace CRM.DataAccess.DAOs
+{
+    /// <summary>
+    /// Exposes delivery notes, items and item details through the "Entities" connection, one
+    /// context per instance.
+    /// </summary>
+    public class DeliveryNoteDAO:DbContext
+    {
+        #region Instructor
+        public DeliveryNoteDAO() : base("name=Entities")
+        {
+
+        }
+
+        #endregion Instructor
+
+        #region declaration
+        public DbSet<DELIVERY_NOTE> DELIVERY_NOTE { get; set; }
+        public DbSet<ITEM> ITEMS { get; set; }
+        public DbSet<ITEM_DETAIL> ITEM_DETAILS { get; set; }
+        #endregion declaration
+
+        #region method
+
+        /// <summary>
+        /// Returns 1 without touching the database; the DbSets below are declared but nothing is
+        /// saved here.
+        /// </summary>
+        public int AddNewDeliveryNote()
+        {
+            try
+            {
+                return 1;
+            }
+            catch
+            {
+                return -1;
+            }
+        }
+
+
+        #endregion method
+    }
+}

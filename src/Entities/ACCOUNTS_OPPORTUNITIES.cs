@@ -1,0 +1,40 @@
+namespace CRM.DataAccess.Entities
+{
+    using System;
+    using System.Data.Entity;
+    using System.ComponentModel.DataAnnotations.Schema;
+
+    /// <summary>
+    /// Links an account to an opportunity, with the same soft-delete and audit columns as the other
+    /// link rows. Only the opportunity side has a navigation property; the account is reached
+    /// through ACCOUNT_ID alone.
+    /// </summary>
+    public class ACCOUNTS_OPPORTUNITIES
+    {
+        private System.Guid _ID;
+        private System.Boolean _DELETED;
+        private Nullable<System.Guid> _CREATED_BY;
+        private System.DateTime _DATE_ENTERED;
+        private Nullable<System.Guid> _MODIFIED_USER_ID;
+        private System.DateTime _DATE_MODIFIED;
+        private Nullable<System.DateTime> _DATE_MODIFIED_UTC;
+        private System.Guid _OPPORTUNITY_ID;
+        private System.Guid _ACCOUNT_ID;
+        private OPPORTUNITy _OPPORTUNITy;
+
+        public System.Guid ID { get => _ID; set => _ID = value; }
+        public System.Boolean DELETED { get => _DELETED; set => _DELETED = value; }
+        public Nullable<System.Guid> CREATED_BY { get => _CREATED_BY; set => _CREATED_BY = value; }
+        public System.DateTime DATE_ENTERED { get => _DATE_ENTERED; set => _DATE_ENTERED = value; }
+        public Nullable<System.Guid> MODIFIED_USER_ID { get => _MODIFIED_USER_ID; set => _MODIFIED_USER_ID = value; }
+        public System.DateTime DATE_MODIFIED { get => _DATE_MODIFIED; set => _DATE_MODIFIED = value; }
+        public Nullable<System.DateTime> DATE_MODIFIED_UTC { get => _DATE_MODIFIED_UTC; set => _DATE_MODIFIED_UTC = value; }
+        public System.Guid OPPORTUNITY_ID { get => _OPPORTUNITY_ID; set => _OPPORTUNITY_ID = value; }
+        public System.Guid ACCOUNT_ID { get => _ACCOUNT_ID; set => _ACCOUNT_ID = value; }
+        /// <summary>
+        /// Virtual for lazy loading; the type and property name keep their odd casing and must
+        /// match the OPPORTUNITy class exactly.
+        /// </summary>
+        public virtual OPPORTUNITy OPPORTUNITy { get => _OPPORTUNITy; set => _OPPORTUNITy = value; }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace CRM.DataAccess.Entities
+{
+    /// <summary>
+    /// With no Table attribute, the table name follows Entity Framework's conventions, so renaming
+    /// this class can change its table.
+    /// </summary>
+    public class CALLS_LEADS
+    {
+        public               Guid       ID                         { get; set; }
+        public               bool       DELETED                    { get; set; }
+        public               Guid?      CREATED_BY                 { get; set; }
+        public               DateTime   DATE_ENTERED               { get; set; }
+        public               Guid?      MODIFIED_USER_ID           { get; set; }
+        public               DateTime   DATE_MODIFIED              { get; set; }
+        public               DateTime?  DATE_MODIFIED_UTC          { get; set; }
+        public               Guid       CALL_ID                    { get; set; }
+        public               Guid       LEAD_ID                    { get; set; }
+        /// <summary>
+        /// REQUIRED is nullable; null is kept apart from false.
+        /// </summary>
+        public               bool?      REQUIRED                   { get; set; }
+        /// <summary>
+        /// Validation on save rejects an ACCEPT_STATUS longer than 25 characters.
+        /// </summary>
+        [StringLength(25)]
+        public               string     ACCEPT_STATUS              { get; set; }
+        public               bool?      EMAIL_REMINDER_SENT        { get; set; }
+        public               bool?      SMS_REMINDER_SENT          { get; set; }
+    }
+}
