@@ -410,10 +410,10 @@ namespace CRM.DataAccess.DAOs
             {
                 // With a non-null finalStep, a row matches only if STATUS_FINAL_STEP equals
                 // finalStep and the flag for that step ("1", "2", "31", "32", "4" or "5") equals
-                // value; a null value leaves that flag unfiltered. With a null finalStep the
-                // assignee test is skipped and only rows whose IS_CLOSE_CASE is null or false
-                // match.
-                var conDetailTBL = CONTACT_DETAIL.Where(contact => ((contact.ASSIGN_TO_ID == (assignid == null ? contact.ASSIGN_TO_ID : assignid)) && (finalStep != null))
+                // value; a null value leaves that flag unfiltered. With a null finalStep only
+                // rows whose IS_CLOSE_CASE is null or false match. Either way a non-null assignid
+                // keeps only that user's rows.
+                var conDetailTBL = CONTACT_DETAIL.Where(contact => (contact.ASSIGN_TO_ID == (assignid == null ? contact.ASSIGN_TO_ID : assignid)) && ((finalStep != null)
                     ? ((contact.STATUS_FINAL_STEP == finalStep)
                         ? ((contact.APPOINTMENT == (finalStep == "1" ? (value != null ? value : contact.APPOINTMENT) : contact.APPOINTMENT))
                             && (contact.QUOTATION_ISSUE == (finalStep == "2" ? (value != null ? value : contact.QUOTATION_ISSUE) : contact.QUOTATION_ISSUE))
@@ -422,7 +422,7 @@ namespace CRM.DataAccess.DAOs
                             && (contact.PROCESS_ORDER_FULL_INVOICE_ISSUE == (finalStep == "4" ? (value != null ? value : contact.PROCESS_ORDER_FULL_INVOICE_ISSUE) : contact.PROCESS_ORDER_FULL_INVOICE_ISSUE))
                             && (contact.PAYMENT_COLLECTION == (finalStep == "5" ? (value != null ? value : contact.PAYMENT_COLLECTION) : contact.PAYMENT_COLLECTION)))
                         : false)
-                    : (true && ((contact.IS_CLOSE_CASE == null) || (contact.IS_CLOSE_CASE != null && !contact.IS_CLOSE_CASE.Value))));
+                    : (true && ((contact.IS_CLOSE_CASE == null) || (contact.IS_CLOSE_CASE != null && !contact.IS_CLOSE_CASE.Value)))));
                 List<CONTACT_DETAIL> list = conDetailTBL.AsNoTracking().ToList();
             
                 if (list.Count > 0)

@@ -30,13 +30,14 @@ namespace CRM.DataAccess.DAOs
         #region method
 
         /// <summary>
-        /// Returns 1 without touching the database; the DbSets below are declared but nothing is
-        /// saved here.
+        /// Saves the delivery note: 1 on success, -1 on failure.
         /// </summary>
-        public int AddNewDeliveryNote()
+        public int AddNewDeliveryNote(DELIVERY_NOTE note)
         {
             try
             {
+                DELIVERY_NOTE.Add(note);
+                SaveChanges();
                 return 1;
             }
             catch

@@ -78,8 +78,11 @@ namespace CRM.DataAccess.DAOs
             List<EMAIL_TEMPLATE> ListEmailTemplate;
             try
             {
-                // An empty term skips its filter. Terms are compared against the stored encoded
-                // text, so a term with a space will not match a stored "%20".
+                // An empty term skips its filter. Terms are encoded as the stored text is, so a
+                // term with a space matches a stored "%20".
+                templateName = convertStringToMailToString(templateName);
+                subject = convertStringToMailToString(subject);
+                description = convertStringToMailToString(description);
                 getemailtTemplateByCondition = EMAIL_TEMPLATES.Where(c =>
                     ((templateName != "") ? c.TEMPLATE_NAME.ToUpper().Contains(templateName.ToUpper()) : true == true) &&
                     ((subject != "") ? c.SUBJECT.ToUpper().Contains(subject.ToUpper()) : true == true) &&

@@ -453,9 +453,8 @@ namespace CRM.DataAccess.DAOs
                 if (loyaltyStarterTmp != null)
                 {
                     LOYALTY loyaltyStarterNew = loyaltyStarterTmp;
-                    // The total is this item's price plus every other invoice whose ASSIGN_TO_ID
-                    // equals the contact's assigned user.
-                    var query = INVOICE_DETAIL.Where(inv => inv.InvoiceID != invoice.ID && inv.ASSIGN_TO_ID == contact.ASSIGNED_USER_ID); // not contain current invoice
+                    // The total is this item's price plus every other invoice of this contact.
+                    var query = INVOICE_DETAIL.Where(inv => inv.InvoiceID != invoice.ID && inv.CONTACT_ID == contact.ID); // not contain current invoice
                     List<INVOICE_DETAIL> list = query.AsNoTracking().ToList();
                     foreach (var li in list)
                     {
@@ -464,13 +463,14 @@ namespace CRM.DataAccess.DAOs
 
                     exchRate = totalPaid * (double)loyaltyStarterTmp.EXCHANGE_RATE;
                     var list2 = loyaltyDAO.GetNextLoyaltyByPointsToAward(loyaltyStarterTmp.POINTS_TO_AWARD, invoice.ASSIGNED_TO);
-                    // Tiers are walked in the order GetNextLoyaltyByPointsToAward returns them.
+                    // Tiers are walked in the order GetNextLoyaltyByPointsToAward returns them; on
+                    // the top tier there is none, and the contact keeps it.
                     // Each time the points exceed a tier's threshold, the contact moves up, and
                     // the spend that earned the previous tier's threshold is taken off before
                     // points are counted at the new rate. E.g. paid 500, starter rate 1 and
                     // threshold 100, next tier threshold 300 and rate 2: points 500 > 300, paid
                     // becomes 500 - 100/1 = 400, points 400 × 2 = 800.
-                    foreach (var l in list2)
+                    foreach (var l in list2 ?? new List<LOYALTY>())
                     {
                         if (exchRate > l.POINTS_TO_AWARD)
                         {
