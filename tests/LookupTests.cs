@@ -91,7 +91,7 @@ namespace CRM.DataAccess.Tests
             var unit = new PRODUCT_USAGE_UNIT { USAGE_UNIT_NAME = "Box" };
             Seed(unit);
             PRODUCT widget = AddProduct("Widget", 5, null), gadget = AddProduct("Gadget", 5, null);
-            Assert.True(new ProductDAO().UpdateProduct(new PRODUCT { ID = widget.ID, PRODUCT_NAME = "Widget", USAGE_UNIT_ID = unit.ID, DATE_ENTERED = Now, DATE_MODIFIED = Now }) == 1);
+            Assert.Equal(1, new ProductDAO().UpdateProduct(new PRODUCT { ID = widget.ID, PRODUCT_NAME = "Widget", USAGE_UNIT_ID = unit.ID, DATE_ENTERED = Now, DATE_MODIFIED = Now }));
             var item = new ITEM { TOTAL_PRICE = 70, DATE_CREATED = Now };
             Assert.Equal(1, new ItemDAO().AddNewItem(item, new List<ITEM_DETAIL> { Line(widget, 3), Line(gadget, 4) }));
             var other = new ITEM { TOTAL_PRICE = 10 };
