@@ -109,9 +109,12 @@ namespace CRM.DataAccess.Tests
             Assert.Equal(closed.ID, Assert.Single(dao.GetContactByCondition(from, to, "", "", new List<long?> { globex.ID }, "", "", ann.ID)).CONTACT_ID);
             Assert.Equal(others.ID, Assert.Single(dao.GetContactByCondition(from, to, "SUR", "oth", none, "others@", "", null)).CONTACT_ID);
             Assert.Null(dao.GetContactByCondition(to, to.AddDays(1), "", "", none, "", "", null));
+            Assert.Equal(2, dao.GetContactByCondition(null, null, "", "", none, "", "", ann.ID).Count);
+            Assert.Equal(closed.ID, Assert.Single(dao.GetContactByCondition(null, null, "", "", new List<long?> { globex.ID }, "", "", ann.ID)).CONTACT_ID);
             Assert.Null(dao.GetContactByConditionForPopUpWindow(from, to, "", "", none, "", "", null));
             Assert.Equal(3, dao.GetContactByConditionForPopUpWindow(from, to, "", "", new List<long?> { null }, "", "", null).Count);
             Assert.Equal(2, dao.GetContactByConditionForPopUpWindow(from, to, "", "", new List<long?> { globex.ID }, "", "", null).Count);
+            Assert.Equal(3, dao.GetContactByConditionForPopUpWindow(null, null, "", "", new List<long?> { null }, "", "", null).Count);
 
             CONTACT_DETAIL detail = dao.GetContactDetailByID(open.ID);
             Assert.Equal("Acme", detail.ORGANIZATION_NAME);

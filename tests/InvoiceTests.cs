@@ -90,6 +90,9 @@ namespace CRM.DataAccess.Tests
 
             Assert.Equal(1, new InvoiceDAO().UpdateInvoice(invoice, item, new List<ITEM_DETAIL> { Line(widget, 1) }));
             Assert.Equal(9, new ProductDAO().GetProductByID(widget.ID).BALANCE);
+            // The dropped gadget's stock is put back.
+            g = new ProductDAO().GetProductByID(gadget.ID);
+            Assert.Equal((5.0, 0.0), (g.BALANCE.Value, g.QTY_OUT_STOCK.Value));
         }
 
         [Fact]
@@ -129,6 +132,10 @@ namespace CRM.DataAccess.Tests
             Assert.Equal(paid.ID, Assert.Single(dao.GetInvoiceByCondition(from, to, null, none, new List<long?> { globex.ID }, null)).InvoiceID);
             Assert.Equal(2, dao.GetInvoiceByCondition(from, to, null, new List<long?> { grace.ID, ada.ID }, new List<long?> { org.ID }, null).Count);
             Assert.Null(dao.GetInvoiceByCondition(to, to.AddDays(1), null, none, none, null));
+            Assert.Equal(3, dao.GetInvoiceByCondition(null, null, null, none, none, null).Count);
+            Assert.Equal(2, dao.GetInvoiceByCondition(null, null, null, new List<long?> { grace.ID }, none, null).Count);
+            Assert.Single(dao.GetInvoiceByCondition(null, null, null, none, new List<long?> { globex.ID }, null));
+            Assert.Equal(2, dao.GetInvoiceByCondition(null, null, null, new List<long?> { grace.ID, ada.ID }, new List<long?> { org.ID }, null).Count);
 
             Assert.Equal(2, dao.GetInvoiceDetailByContactID(grace.ID, owner.ID).Count);
             Assert.Empty(dao.GetInvoiceDetailByContactID(grace.ID, owner.ID + 1));

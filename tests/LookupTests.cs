@@ -15,12 +15,16 @@ namespace CRM.DataAccess.Tests
             var greeting = new EMAIL_TEMPLATE { TEMPLATE_NAME = "Hi there", SUBJECT = "Ready?", DESCRIPTION = "a=b & c", MESSAGE = "One\n\nTwo" };
             var dao = new EmailTemplateDAO();
             Assert.Equal(1, dao.addNewEmailTemplate(greeting));
-            Assert.Equal(1, dao.addNewEmailTemplate(new EMAIL_TEMPLATE { TEMPLATE_NAME = "Welcome", SUBJECT = "Hello", DESCRIPTION = "", MESSAGE = "Hi" }));
+            var welcome = new EMAIL_TEMPLATE { TEMPLATE_NAME = "Welcome", SUBJECT = "Hello", DESCRIPTION = "", MESSAGE = "Hi" };
+            Assert.Equal(1, dao.addNewEmailTemplate(welcome));
             Assert.Equal(-1, new EmailTemplateDAO().addNewEmailTemplate(new EMAIL_TEMPLATE { TEMPLATE_NAME = "No message", SUBJECT = "x", DESCRIPTION = "" }));
 
-            Assert.Equal(new[] { "Hi there", "Welcome" }, new EmailTemplateDAO().ListAll().Select(t => t.TEMPLATE_NAME));
+            var listed = new EmailTemplateDAO();
+            Assert.Equal(new[] { "Hi there", "Welcome" }, listed.ListAll().Select(t => t.TEMPLATE_NAME));
+            // Saving on the context that listed them leaves the other templates encoded.
+            Assert.Equal(1, listed.UpdateEmailTemplate(new EMAIL_TEMPLATE { ID = welcome.ID, TEMPLATE_NAME = "Welcome", SUBJECT = "Hello", DESCRIPTION = "", MESSAGE = "Hi" }));
             EMAIL_TEMPLATE stored = new EmailTemplateDAO().GetEmailTemplateByID(greeting.ID);
-            Assert.Equal(("Hi%20there", "Ready%3F", "a%3Eb%20%27%20c", "One%0D%0ATwo"), (stored.TEMPLATE_NAME, stored.SUBJECT, stored.DESCRIPTION, stored.MESSAGE));
+            Assert.Equal(("Hi%20there", "Ready%3F", "a%3Db%20%26%20c", "One%0D%0ATwo"), (stored.TEMPLATE_NAME, stored.SUBJECT, stored.DESCRIPTION, stored.MESSAGE));
 
             EMAIL_TEMPLATE found = Assert.Single(new EmailTemplateDAO().GetEmailTemplateByCondition("hi THERE", "ready?", "b & c"));
             Assert.Equal(("Hi there", "One\n\nTwo"), (found.TEMPLATE_NAME, found.MESSAGE));
@@ -49,6 +53,7 @@ namespace CRM.DataAccess.Tests
             Assert.Equal(0, fresh.CheckExist("Billing"));
             Assert.Equal(shipping.ID, Assert.Single(fresh.GetDescriptionByCondition(Now.Date, Now.Date.AddDays(1), "")).ID);
             Assert.Equal(2, fresh.GetDescriptionByCondition(Now.Date, Now.Date.AddDays(3), "").Count);
+            Assert.Equal(2, fresh.GetDescriptionByCondition(null, null, "").Count);
             Assert.Null(fresh.GetDescriptionByCondition(Now.Date, Now.Date.AddDays(3), "bill"));
             Assert.Equal("By sea", fresh.GetDescriptionByID(shipping.ID).DESCRIPTION);
 

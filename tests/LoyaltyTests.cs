@@ -57,6 +57,7 @@ namespace CRM.DataAccess.Tests
             Assert.Equal("Gold", Assert.Single(dao.GetLoyaltyByCondition(from, to, "OL", 900, null, 1)).NAME);
             Assert.Null(dao.GetLoyaltyByCondition(from, to, "ver", null, null, 2));
             Assert.Null(dao.GetLoyaltyByCondition(to, to.AddDays(1), "", null, null, null));
+            Assert.Equal(3, dao.GetLoyaltyByCondition(null, null, "", null, null, 1).Count);
         }
     }
 }

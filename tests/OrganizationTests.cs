@@ -99,8 +99,10 @@ namespace CRM.DataAccess.Tests
             Assert.Equal(2, dao.GetOrganizationByCondition(from, to, ann.ID, "", "", "").Count);
             Assert.Equal(globex.ID, Assert.Single(dao.GetOrganizationByCondition(from, to, null, "glob", "0100", "INFO@")).OrgID);
             Assert.Null(dao.GetOrganizationByCondition(to, to.AddDays(1), null, "", "", ""));
+            Assert.Equal(2, dao.GetOrganizationByCondition(null, null, ann.ID, "", "", "").Count);
             Assert.Equal(new[] { acme.ID, globex.ID }, dao.GetCompanyByCondition(from, to, ann.ID, "", "", "").Select(o => o.ID));
             Assert.Equal(initech.ID, Assert.Single(dao.GetCompanyByCondition(from, to, null, "TECH", "", "")).ID);
+            Assert.Equal(initech.ID, Assert.Single(dao.GetCompanyByCondition(null, null, null, "TECH", "", "")).ID);
 
             ORGANIZATION_DETAIL detail = dao.GetOrganizationDetailByID(globex.ID);
             Assert.Equal(("Acme", "Retail", "Sur ann"), (detail.MEMBER_OF, detail.ORGANIZATION_INDUSTRY_NAME, detail.ASSIGN_TO));

@@ -65,6 +65,7 @@ namespace CRM.DataAccess.Tests
             DateTime from = Now.Date, to = Now.Date.AddDays(1);
             Assert.Equal(2, dao.GetProductByCondition(from, to, "widget", "", null, null).Count);
             Assert.Equal(3, dao.GetProductByCondition(from, to.AddDays(1), "", "", null, null).Count);
+            Assert.Equal(3, dao.GetProductByCondition(null, null, "", "", null, null).Count);
             Assert.Equal(widget.ID, Assert.Single(dao.GetProductByCondition(from, to, "BLUE", "w-", null, owner.ID)).ID);
             Assert.Equal(widget.ID, Assert.Single(dao.GetProductByCondition(from, to, "", "", 25, owner.ID)).ID);
             Assert.Null(dao.GetProductByCondition(from, to, "", "", null, owner.ID + 1));

@@ -98,9 +98,8 @@ namespace CRM.DataAccess.DAOs
         public int UpdateContact(CONTACT con, APPOINTMENT appoint,QUOTATION_ISSUES qiss, DEPOSIT_COLLECTIONS dc, 
             PROCESS_ORDERS po, PAYMENT_COLLECTIONS paid)
         {
-            // The transaction is never disposed here and stays open until the context itself is
-            // disposed.
-            var dbContextTransaction = Database.BeginTransaction();
+            // The transaction is disposed when the method returns.
+            using var dbContextTransaction = Database.BeginTransaction();
             try
             {
                 // UpdateContact runs every stage in one transaction, so any failed save rolls back
@@ -320,7 +319,7 @@ namespace CRM.DataAccess.DAOs
         public int AddNewContact(CONTACT contact, APPOINTMENT appoint,QUOTATION_ISSUES qiss, DEPOSIT_COLLECTIONS dc, 
             PROCESS_ORDERS po, PAYMENT_COLLECTIONS paid)
         {
-            var dbContextTransaction = Database.BeginTransaction();
+            using var dbContextTransaction = Database.BeginTransaction();
             try
             {
                 // The contact is saved first so that the database-generated ID is available to the
@@ -374,11 +373,11 @@ namespace CRM.DataAccess.DAOs
         // add a list of contacts imported from an Excel file
         public int AddListContactFromExcelFile(List<CONTACT> contacts)
         {
-            var dbContextTransaction = Database.BeginTransaction();
+            using var dbContextTransaction = Database.BeginTransaction();
             try
             {
-                // An empty list returns -1 without committing. The transaction is left open and is
-                // only released when the context is disposed.
+                // An empty list returns -1 without committing; disposing the transaction on return
+                // rolls it back.
                 if (contacts.Count != 0)
                 {
                     foreach (CONTACT con in contacts)
@@ -453,7 +452,7 @@ namespace CRM.DataAccess.DAOs
                         && (surname != "" ? contact.SUR_NAME.ToUpper().Contains(surname.ToUpper()) : true) && (name != "" ? contact.NAME.ToUpper().Contains(name.ToUpper()) : true)
                         && (primaryemail != "" ? contact.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true)
                         && (officephone != "" ? contact.PHONE_OFFICE.ToUpper().Contains(officephone.ToUpper()) : true)
-                        && ((contact.DATE_ENTERED >= dateFrom) && (contact.DATE_ENTERED < dateTo))));
+                        && ((dateFrom == null || contact.DATE_ENTERED >= dateFrom) && (dateTo == null || contact.DATE_ENTERED < dateTo))));
                         List<CONTACT_DETAIL> list = conDetailTBL.AsNoTracking().ToList();
                         listAll.AddRange(list);
                     }
@@ -464,7 +463,7 @@ namespace CRM.DataAccess.DAOs
                                 && (surname != "" ? contact.SUR_NAME.ToUpper().Contains(surname.ToUpper()) : true) && (name != "" ? contact.NAME.ToUpper().Contains(name.ToUpper()) : true)
                                 && (primaryemail != "" ? contact.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true)
                                 && (officephone != "" ? contact.PHONE_OFFICE.ToUpper().Contains(officephone.ToUpper()) : true)
-                                && ((contact.DATE_ENTERED >= dateFrom) && (contact.DATE_ENTERED < dateTo))));
+                                && ((dateFrom == null || contact.DATE_ENTERED >= dateFrom) && (dateTo == null || contact.DATE_ENTERED < dateTo))));
                     List<CONTACT_DETAIL> list = conDetailTBL.AsNoTracking().ToList();
                     listAll.AddRange(list);
                 }
@@ -491,7 +490,7 @@ namespace CRM.DataAccess.DAOs
                     && (surname != "" ? contact.SUR_NAME.ToUpper().Contains(surname.ToUpper()) : true) && (name != "" ? contact.NAME.ToUpper().Contains(name.ToUpper()) : true)
                     && (primaryemail != "" ? contact.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true)
                     && (officephone != "" ? contact.PHONE_OFFICE.ToUpper().Contains(officephone.ToUpper()) : true)
-                    && ((contact.DATE_ENTERED >= dateFrom) && (contact.DATE_ENTERED < dateTo))));
+                    && ((dateFrom == null || contact.DATE_ENTERED >= dateFrom) && (dateTo == null || contact.DATE_ENTERED < dateTo))));
                     List<CONTACT_DETAIL> list = conDetailTBL.AsNoTracking().ToList();
                     listAll.AddRange(list);
                 }

@@ -93,10 +93,10 @@ namespace CRM.DataAccess.DAOs
             {
                 // An empty DesName skips the name filter; a null one throws and yields null. The
                 // date range is start-inclusive and end-exclusive, e.g. 1 to 2 March keeps only 1
-                // March. A null bound matches no rows.
+                // March. A null bound leaves that side open.
                 var ds = from d in DESCRIPTION_DETAILS
                          where (DesName != "" ? d.DESCRIPTION_NAME.ToUpper().Contains(DesName.ToUpper()) : true) && 
-                         (d.DATE_CREATED >= dateFrom) && (d.DATE_CREATED < dateTo)
+                         (dateFrom == null || d.DATE_CREATED >= dateFrom) && (dateTo == null || d.DATE_CREATED < dateTo)
                          select d;
 
                 // AsNoTracking, so edits to these results are not saved by this context.

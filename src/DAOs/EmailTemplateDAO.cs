@@ -26,14 +26,14 @@ namespace CRM.DataAccess.DAOs
         {
             // Reverses the encoding, so each "%0D%0A" comes back as two newlines. A null field
             // throws, and the calling method catches it and reports failure.
-            return str.Replace("%20", " ").Replace("%3F", "?").Replace("%27", "&").Replace("%3E", "=").Replace("%0D%0A", "\n\n");
+            return str.Replace("%20", " ").Replace("%3F", "?").Replace("%26", "&").Replace("%3D", "=").Replace("%0D%0A", "\n\n");
         }
 
         private string convertStringToMailToString(string str)
         {
             // Order matters: spaces go first and "\n\n" last, so "Hi there?" becomes
             // "Hi%20there%3F". A single "\n" is left as it is.
-            return str.Replace(" ", "%20").Replace("?", "%3F").Replace( "&", "%27").Replace("=", "%3E").Replace("\n\n", "%0D%0A");
+            return str.Replace(" ", "%20").Replace("?", "%3F").Replace( "&", "%26").Replace("=", "%3D").Replace("\n\n", "%0D%0A");
         }
 
        private EMAIL_TEMPLATE convertEmailTemplateStringToEmailToString(EMAIL_TEMPLATE e)
@@ -88,7 +88,7 @@ namespace CRM.DataAccess.DAOs
                     ((subject != "") ? c.SUBJECT.ToUpper().Contains(subject.ToUpper()) : true == true) &&
                     ((description != "") ? c.DESCRIPTION.ToUpper().Contains(description.ToUpper()) : true == true)
                 );
-                ListEmailTemplate = getemailtTemplateByCondition.ToList();
+                ListEmailTemplate = getemailtTemplateByCondition.AsNoTracking().ToList();
                 // No match returns null rather than an empty list, and so does any exception.
                 if (ListEmailTemplate.Count> 0)
                 {
@@ -111,7 +111,7 @@ namespace CRM.DataAccess.DAOs
             List<EMAIL_TEMPLATE> ListEmailTemplate;
             try
             {
-                   getemailTemplate = EMAIL_TEMPLATES.Select(c=>c);
+                   getemailTemplate = EMAIL_TEMPLATES.Select(c=>c).AsNoTracking();
                     ListEmailTemplate = getemailTemplate.ToList();
                 if (ListEmailTemplate.Count > 0)
                 {

@@ -84,7 +84,7 @@ namespace CRM.DataAccess.DAOs
         {
             // Every write below shares this transaction. Any exception rolls all of it back and
             // the method returns -1; success returns 1.
-            var tran = Database.BeginTransaction();
+            using var tran = Database.BeginTransaction();
             try
             {
                 //add item
@@ -153,7 +153,8 @@ namespace CRM.DataAccess.DAOs
                 }
                 // Stock moves only by the change for each product, new total minus old total. E.g.
                 // old 3 and new 7 of product 5: BALANCE drops by 4 and QTY_OUT_STOCK rises by 4. A
-                // smaller new total gives a negative change, which puts stock back.
+                // smaller new total gives a negative change, which puts stock back, and a product
+                // dropped from the invoice or set to 0 puts its whole old total back.
                 for (int i = 0; i < countNew; i++)
                 {
                     if (newProductAndQuantity[1, i] != 0)
@@ -161,10 +162,11 @@ namespace CRM.DataAccess.DAOs
                         for (int j = 0; j < countOld; j++)
                         {
                             // After merging, at most one old entry per product is non-zero, so the
-                            // first match holds its whole old total.
+                            // first match holds its whole old total. It is set to 0 once counted.
                             if (oldProductAndQuantity[0, j] == newProductAndQuantity[0, i] && oldProductAndQuantity[1, j] != 0)
                             {
                                 newProductAndQuantity[1, i] -= oldProductAndQuantity[1, j];
+                                oldProductAndQuantity[1, j] = 0;
                                 break;
                             }
                         }
@@ -181,6 +183,24 @@ namespace CRM.DataAccess.DAOs
 
                             product.BALANCE = product.BALANCE - newProductAndQuantity[1, i];
                             product.QTY_OUT_STOCK = product.QTY_OUT_STOCK + newProductAndQuantity[1, i];
+
+                            var entry = this.Entry<PRODUCT>(productExist);
+                            entry.CurrentValues.SetValues(product);
+                            SaveChanges();
+                        }
+                    }
+                }
+                for (int j = 0; j < countOld; j++)
+                {
+                    if (oldProductAndQuantity[1, j] != 0)
+                    {
+                        var productExist = PRODUCTS.Find((long)oldProductAndQuantity[0, j]);
+                        if (productExist != null)
+                        {
+                            var product = proDAO.GetProductByID((long)oldProductAndQuantity[0, j]);
+
+                            product.BALANCE = product.BALANCE + oldProductAndQuantity[1, j];
+                            product.QTY_OUT_STOCK = product.QTY_OUT_STOCK - oldProductAndQuantity[1, j];
 
                             var entry = this.Entry<PRODUCT>(productExist);
                             entry.CurrentValues.SetValues(product);
@@ -269,8 +289,8 @@ namespace CRM.DataAccess.DAOs
         }
 
         /// <summary>
-        /// dateFrom is included and dateTo is excluded. A null status or user ID, or a null entry
-        /// in either ID list, drops that filter.
+        /// dateFrom is included and dateTo is excluded. A null date, status or user ID, or a null
+        /// entry in either ID list, drops that filter.
         /// </summary>
         public List<INVOICE_DETAIL> GetInvoiceByCondition(DateTime? dateFrom, DateTime? dateTo, long? status_ID, List<long?> ListConID, List<long?> ListOrgID, long? assignUser_ID)
         {
@@ -292,7 +312,7 @@ namespace CRM.DataAccess.DAOs
                                              && q.CONTACT_ID == (ContactID == null ? q.CONTACT_ID : ContactID)
                                              && q.OrgID == (OrgID == null ? q.OrgID : OrgID)
                                              && q.ASSIGN_TO_ID == (assignUser_ID == null ? q.ASSIGN_TO_ID : assignUser_ID)
-                                             && (q.DATE_CREATED >= dateFrom && q.DATE_CREATED < dateTo)).AsNoTracking().ToList();
+                                             && ((dateFrom == null || q.DATE_CREATED >= dateFrom) && (dateTo == null || q.DATE_CREATED < dateTo))).AsNoTracking().ToList();
                                 query.AddRange(list);
                             }
                         }
@@ -304,7 +324,7 @@ namespace CRM.DataAccess.DAOs
                             List<INVOICE_DETAIL> list = INVOICE_DETAIL.Where(q => q.STATUS_ID == (status_ID == null ? q.STATUS_ID : status_ID)
                                              && q.OrgID == (OrgID == null ? q.OrgID : OrgID)
                                              && q.ASSIGN_TO_ID == (assignUser_ID == null ? q.ASSIGN_TO_ID : assignUser_ID)
-                                             && (q.DATE_CREATED >= dateFrom && q.DATE_CREATED < dateTo)).AsNoTracking().ToList();
+                                             && ((dateFrom == null || q.DATE_CREATED >= dateFrom) && (dateTo == null || q.DATE_CREATED < dateTo))).AsNoTracking().ToList();
                             query.AddRange(list);
                         }
                     }
@@ -319,7 +339,7 @@ namespace CRM.DataAccess.DAOs
                             List<INVOICE_DETAIL> list = INVOICE_DETAIL.Where(q => q.STATUS_ID == (status_ID == null ? q.STATUS_ID : status_ID)
                                              && q.CONTACT_ID == (ContactID == null ? q.CONTACT_ID : ContactID)
                                              && q.ASSIGN_TO_ID == (assignUser_ID == null ? q.ASSIGN_TO_ID : assignUser_ID)
-                                             && (q.DATE_CREATED >= dateFrom && q.DATE_CREATED < dateTo)).AsNoTracking().ToList();
+                                             && ((dateFrom == null || q.DATE_CREATED >= dateFrom) && (dateTo == null || q.DATE_CREATED < dateTo))).AsNoTracking().ToList();
                             query.AddRange(list);
                         }
                     }
@@ -328,7 +348,7 @@ namespace CRM.DataAccess.DAOs
                         //get invoice by date
                         var queryInv = INVOICE_DETAIL.Where(q => q.STATUS_ID == (status_ID == null ? q.STATUS_ID : status_ID)
                                          && q.ASSIGN_TO_ID == (assignUser_ID == null ? q.ASSIGN_TO_ID : assignUser_ID)
-                                         && (q.DATE_CREATED >= dateFrom && q.DATE_CREATED < dateTo));
+                                         && ((dateFrom == null || q.DATE_CREATED >= dateFrom) && (dateTo == null || q.DATE_CREATED < dateTo)));
                         List<INVOICE_DETAIL> list = queryInv.AsNoTracking().ToList();
                         query.AddRange(list);
                     }
@@ -351,7 +371,7 @@ namespace CRM.DataAccess.DAOs
         /// </summary>
         public int AddNewInvoice(INVOICE invoice, ITEM item, List<ITEM_DETAIL> itemDetails)
         {
-            var tran = Database.BeginTransaction();
+            using var tran = Database.BeginTransaction();
             try
             {
                 //add item
@@ -494,7 +514,7 @@ namespace CRM.DataAccess.DAOs
 
         public int DeleteInvoice(long invoiceID)
         {
-            var tran = Database.BeginTransaction();
+            using var tran = Database.BeginTransaction();
             try
             {
                 // A missing invoice makes the next line throw a null reference, so the method

@@ -21,7 +21,7 @@ namespace CRM.DataAccess.DAOs
         /// </summary>
         public int DeleteItem(long itemID)
         {
-            DbContextTransaction transaction = Database.BeginTransaction();
+            using DbContextTransaction transaction = Database.BeginTransaction();
             try
             {
                 // The item is removed before its detail rows; each SaveChanges runs inside the
@@ -42,7 +42,7 @@ namespace CRM.DataAccess.DAOs
 
         public int AddNewItem(ITEM item, List<ITEM_DETAIL> itemDetails)
         {
-            DbContextTransaction transaction = Database.BeginTransaction();
+            using DbContextTransaction transaction = Database.BeginTransaction();
             try
             {
                 ITEMS.Add(item);

@@ -175,7 +175,7 @@ namespace CRM.DataAccess.DAOs
             {
                 var l = from t in LOYALTIES
                         where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
-                        && (t.DATE_CREATED >= dateFrom && t.DATE_CREATED < dateTo)
+                        && ((dateFrom == null || t.DATE_CREATED >= dateFrom) && (dateTo == null || t.DATE_CREATED < dateTo))
                         && (name != "" ? t.NAME.ToUpper().Contains(name.ToUpper()) : true)
                         && (t.POINTS_TO_AWARD == (pointToAward ?? t.POINTS_TO_AWARD))
                         && (t.EXCHANGE_RATE == (exchangeRate ?? t.EXCHANGE_RATE))

@@ -358,16 +358,15 @@ namespace CRM.DataAccess.DAOs
         {
             try
             {
-                // Both dates are required. A null bound makes its comparison never true, so
-                // nothing is returned. The range includes dateFrom and excludes dateTo. For
-                // example, from 2020-01-01 to 2020-01-02 selects only rows entered on the first of
-                // January.
+                // A null bound leaves that side of the range open. The range includes dateFrom and
+                // excludes dateTo. For example, from 2020-01-01 to 2020-01-02 selects only rows
+                // entered on the first of January.
                 var query = from org in ORGANIZATION_DETAIL
                             where ((org.ASSIGN_TO_ID == (assignedToID == null? org.ASSIGN_TO_ID : assignedToID)) &&
                             (orgname != "" ? org.ORGANIZATION_NAME.ToUpper().Contains(orgname.ToUpper()) : true) &&
                             (contactnumber != "" ? org.CONTACT_NUMBER.ToUpper().Contains(contactnumber.ToUpper()) : true) &&
                             (primaryemail != "" ? org.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true) &&
-                            ((DateTime?)org.DATE_ENTERED >= dateFrom && (DateTime?)org.DATE_ENTERED < dateTo))
+                            ((dateFrom == null || (DateTime?)org.DATE_ENTERED >= dateFrom) && (dateTo == null || (DateTime?)org.DATE_ENTERED < dateTo)))
                             select org;
                 // Read-only snapshot: results are not tracked by this context.
                 List<ORGANIZATION_DETAIL> orgs = query.AsNoTracking().ToList();
@@ -385,13 +384,14 @@ namespace CRM.DataAccess.DAOs
             try
             {
                 // Same filter rules as GetOrganizationByCondition, applied to ORGANIZATIONS
-                // through ASSIGN_TO. Both dates must be given, and the upper bound is exclusive.
+                // through ASSIGN_TO. A null bound leaves that side open, and the upper bound is
+                // exclusive.
                 var query = from org in ORGANIZATIONS
                             where ((org.ASSIGN_TO == (assignedToID == null ? org.ASSIGN_TO : assignedToID)) &&
                             (orgname != "" ? org.ORGANIZATION_NAME.ToUpper().Contains(orgname.ToUpper()) : true) &&
                             (contactnumber != "" ? org.CONTACT_NUMBER.ToUpper().Contains(contactnumber.ToUpper()) : true) &&
                             (primaryemail != "" ? org.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true) &&
-                            ((DateTime?)org.DATE_ENTERED >= dateFrom && (DateTime?)org.DATE_ENTERED < dateTo))
+                            ((dateFrom == null || (DateTime?)org.DATE_ENTERED >= dateFrom) && (dateTo == null || (DateTime?)org.DATE_ENTERED < dateTo)))
                             select org;
                 List<ORGANIZATION> orgs = query.AsNoTracking().ToList();
                 if (orgs.Count > 0) return orgs;
@@ -456,7 +456,7 @@ namespace CRM.DataAccess.DAOs
         /// </summary>
         public int AddListOrgFromExcelFile(List<ORGANIZATION> Orgs)
         {
-            var dbTransaction = Database.BeginTransaction();
+            using var dbTransaction = Database.BeginTransaction();
             try
             {
                 // SaveChanges runs per row inside the open transaction. Each insert is sent at

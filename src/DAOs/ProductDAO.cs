@@ -170,7 +170,7 @@ namespace CRM.DataAccess.DAOs
                 // An empty productName or partNumber skips that filter; otherwise matching is a
                 // case-insensitive substring test. A null assignTo or unitPrice compares the
                 // column with itself, so that condition keeps every row. The date window includes
-                // dateFrom and excludes dateTo.
+                // dateFrom and excludes dateTo; a null bound leaves that side open.
                 var query = this.PRODUCT_DETAIL.Where(p => p.ASSIGN_TO_ID == (assignTo == null ? p.ASSIGN_TO_ID : assignTo) &&
                                                      (productName != ""
                                                       ? (p.PRODUCT_NAME.ToUpper().Contains(productName.ToUpper()) ? true : false)
@@ -178,7 +178,7 @@ namespace CRM.DataAccess.DAOs
                                     && (partNumber != ""
                                                       ? (p.PART_NUMBER.ToUpper().Contains(partNumber.ToUpper()) ? true : false)
                                                       : true) && p.UNIT_PRICE == (unitPrice == null ? p.UNIT_PRICE : unitPrice) 
-                                 && (p.DATE_ENTERED >= dateFrom && p.DATE_ENTERED < dateTo));
+                                 && ((dateFrom == null || p.DATE_ENTERED >= dateFrom) && (dateTo == null || p.DATE_ENTERED < dateTo)));
                 
                 List<PRODUCT_DETAIL> listResult = query.ToList();
                 if (listResult.Count > 0) return listResult;
