@@ -22,7 +22,7 @@ namespace CRM.DataAccess.Tests
             var listed = new EmailTemplateDAO();
             Assert.Equal(new[] { "Hi there", "Welcome" }, listed.ListAll().Select(t => t.TEMPLATE_NAME));
             // Saving on the context that listed them leaves the other templates encoded.
-            Assert.Equal(1, listed.UpdateEmailTemplate(new EMAIL_TEMPLATE { ID = welcome.ID, TEMPLATE_NAME = "Welcome", SUBJECT = "Hello", DESCRIPTION = "", MESSAGE = "Hi" }));
+            Assert.Equal(1, listed.UpdateEmailTemplate(welcome));
             EMAIL_TEMPLATE stored = new EmailTemplateDAO().GetEmailTemplateByID(greeting.ID);
             Assert.Equal(("Hi%20there", "Ready%3F", "a%3Db%20%26%20c", "One%0D%0ATwo"), (stored.TEMPLATE_NAME, stored.SUBJECT, stored.DESCRIPTION, stored.MESSAGE));
 
