@@ -18,13 +18,13 @@ namespace CRM.DataAccess.DAOs
         private DbSet<CARRIER> carriers;
         #endregion Declaration
 
-        #region Instructor
+        #region Constructor
 
         public CarrierDAO() : base("name=Entities")
         {
 
         }
-        #endregion Instructor
+        #endregion Constructor
 
         #region Method
 

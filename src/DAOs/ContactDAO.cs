@@ -116,9 +116,9 @@ namespace CRM.DataAccess.DAOs
                     {
                         
                         InvoiceDAO inDAO = new InvoiceDAO();
-                        INVOICE inidcab = new INVOICE();
-                        inidcab.ASSIGNED_TO = con.ASSIGNED_USER_ID;
-                        con= inDAO.getContactLoyaltyPoint(con, inidcab, new ITEM());
+                        INVOICE invoice = new INVOICE();
+                        invoice.ASSIGNED_TO = con.ASSIGNED_USER_ID;
+                        con= inDAO.getContactLoyaltyPoint(con, invoice, new ITEM());
 
                     }
                     Entry(conFromDB).CurrentValues.SetValues(con);

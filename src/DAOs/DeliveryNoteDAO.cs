@@ -13,13 +13,13 @@ namespace CRM.DataAccess.DAOs
     /// </summary>
     public class DeliveryNoteDAO:DbContext
     {
-        #region Instructor
+        #region Constructor
         public DeliveryNoteDAO() : base("name=Entities")
         {
 
         }
 
-        #endregion Instructor
+        #endregion Constructor
 
         #region declaration
         public DbSet<DELIVERY_NOTE> DELIVERY_NOTE { get; set; }

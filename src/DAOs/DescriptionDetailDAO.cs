@@ -14,13 +14,13 @@ namespace CRM.DataAccess.DAOs
     public class DescriptionDetailDAO : DbContext
     {
 
-        #region Instructor
+        #region Constructor
         public DescriptionDetailDAO() : base("name=Entities")
         {
 
         }
 
-        #endregion Instructor
+        #endregion Constructor
 
         #region declaration
         public DbSet<DESCRIPTION_DETAILS> DESCRIPTION_DETAILS { get; set; }

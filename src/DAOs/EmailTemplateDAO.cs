@@ -22,7 +22,7 @@ namespace CRM.DataAccess.DAOs
 
         public virtual DbSet<EMAIL_TEMPLATE> EMAIL_TEMPLATES { get; set; }
 
-        private string convertMaiToStringToString(string str)
+        private string convertMailToStringToString(string str)
         {
             // Reverses the encoding, so each "%0D%0A" comes back as two newlines. A null field
             // throws, and the calling method catches it and reports failure.
@@ -49,10 +49,10 @@ namespace CRM.DataAccess.DAOs
 
         private EMAIL_TEMPLATE convertEmailToStringToEmailTemplateString(EMAIL_TEMPLATE e)
         {
-            e.DESCRIPTION = convertMaiToStringToString(e.DESCRIPTION);
-            e.MESSAGE = convertMaiToStringToString(e.MESSAGE);
-            e.SUBJECT = convertMaiToStringToString(e.SUBJECT);
-            e.TEMPLATE_NAME =convertMaiToStringToString(e.TEMPLATE_NAME);
+            e.DESCRIPTION = convertMailToStringToString(e.DESCRIPTION);
+            e.MESSAGE = convertMailToStringToString(e.MESSAGE);
+            e.SUBJECT = convertMailToStringToString(e.SUBJECT);
+            e.TEMPLATE_NAME =convertMailToStringToString(e.TEMPLATE_NAME);
             return e;
         }
         public EMAIL_TEMPLATE GetEmailTemplateByID(long ID)
@@ -74,7 +74,7 @@ namespace CRM.DataAccess.DAOs
 
         public List<EMAIL_TEMPLATE> GetEmailTemplateByCondition(string templateName, string subject, string description)
         {
-            IQueryable<EMAIL_TEMPLATE> getemailtTemplateByCondition;
+            IQueryable<EMAIL_TEMPLATE> getEmailTemplateByCondition;
             List<EMAIL_TEMPLATE> ListEmailTemplate;
             try
             {
@@ -83,12 +83,12 @@ namespace CRM.DataAccess.DAOs
                 templateName = convertStringToMailToString(templateName);
                 subject = convertStringToMailToString(subject);
                 description = convertStringToMailToString(description);
-                getemailtTemplateByCondition = EMAIL_TEMPLATES.Where(c =>
+                getEmailTemplateByCondition = EMAIL_TEMPLATES.Where(c =>
                     ((templateName != "") ? c.TEMPLATE_NAME.ToUpper().Contains(templateName.ToUpper()) : true == true) &&
                     ((subject != "") ? c.SUBJECT.ToUpper().Contains(subject.ToUpper()) : true == true) &&
                     ((description != "") ? c.DESCRIPTION.ToUpper().Contains(description.ToUpper()) : true == true)
                 );
-                ListEmailTemplate = getemailtTemplateByCondition.AsNoTracking().ToList();
+                ListEmailTemplate = getEmailTemplateByCondition.AsNoTracking().ToList();
                 // No match returns null rather than an empty list, and so does any exception.
                 if (ListEmailTemplate.Count> 0)
                 {

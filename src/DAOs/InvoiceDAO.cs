@@ -217,13 +217,13 @@ namespace CRM.DataAccess.DAOs
                 }
                 SaveChanges();
 
-                var invoicExist = INVOICE.Find(invoice.ID);
-                if (invoicExist != null)
+                var invoiceExist = INVOICE.Find(invoice.ID);
+                if (invoiceExist != null)
                 {
                     // The invoice is linked to the item only when it already exists. An unknown
                     // invoice ID saves the item and stock but no invoice.
                     invoice.ITEM_ID = item.ID;
-                    var entry = this.Entry<INVOICE>(invoicExist);
+                    var entry = this.Entry<INVOICE>(invoiceExist);
                     entry.CurrentValues.SetValues(invoice);
 
                     //update loyalty
