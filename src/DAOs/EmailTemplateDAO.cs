@@ -57,14 +57,11 @@ namespace CRM.DataAccess.DAOs
         }
         public EMAIL_TEMPLATE GetEmailTemplateByID(long ID)
         {
-            EMAIL_TEMPLATE EmailTemplate;
-
             try
             {
                   // The text is returned as stored, without decoding. AsNoTracking means later
                   // edits to this object are not saved by this context.
-                  EmailTemplate = EMAIL_TEMPLATES.Where(c => c.ID == ID).AsNoTracking().FirstOrDefault();
-                return EmailTemplate;
+                return EMAIL_TEMPLATES.Where(c => c.ID == ID).AsNoTracking().FirstOrDefault();
             }
             catch
             {
@@ -84,9 +81,9 @@ namespace CRM.DataAccess.DAOs
                 subject = convertStringToMailToString(subject);
                 description = convertStringToMailToString(description);
                 getEmailTemplateByCondition = EMAIL_TEMPLATES.Where(c =>
-                    ((templateName != "") ? c.TEMPLATE_NAME.ToUpper().Contains(templateName.ToUpper()) : true == true) &&
-                    ((subject != "") ? c.SUBJECT.ToUpper().Contains(subject.ToUpper()) : true == true) &&
-                    ((description != "") ? c.DESCRIPTION.ToUpper().Contains(description.ToUpper()) : true == true)
+                    ((templateName != "") ? c.TEMPLATE_NAME.ToUpper().Contains(templateName.ToUpper()) : true) &&
+                    ((subject != "") ? c.SUBJECT.ToUpper().Contains(subject.ToUpper()) : true) &&
+                    ((description != "") ? c.DESCRIPTION.ToUpper().Contains(description.ToUpper()) : true)
                 );
                 ListEmailTemplate = getEmailTemplateByCondition.AsNoTracking().ToList();
                 // No match returns null rather than an empty list, and so does any exception.

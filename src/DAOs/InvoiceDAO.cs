@@ -51,9 +51,7 @@ namespace CRM.DataAccess.DAOs
             {
                 if (ID != null)
                 {
-                    var query = INVOICE.Where(q => q.ID == ID).FirstOrDefault();
-                    var re = query;
-                    return re;
+                    return INVOICE.Where(q => q.ID == ID).FirstOrDefault();
                 }
                 else
                     return null;
@@ -113,7 +111,7 @@ namespace CRM.DataAccess.DAOs
                 for (int i = 0; i < countOld; i++)
                 {
                     oldProductAndQuantity[0, i] = list[i].PRODUCT_ID;
-                    oldProductAndQuantity[1, i] = Convert.ToDouble((list[i].QUANTITY).ToString());
+                    oldProductAndQuantity[1, i] = (double)list[i].QUANTITY;
                 }
 
                 //trailoai
@@ -137,7 +135,7 @@ namespace CRM.DataAccess.DAOs
                 for (int i = 0; i < countNew; i++)
                 {
                     newProductAndQuantity[0, i] = itemDetails[i].PRODUCT_ID;
-                    newProductAndQuantity[1, i] = Convert.ToDouble((itemDetails[i].QUANTITY).ToString());
+                    newProductAndQuantity[1, i] = (double)itemDetails[i].QUANTITY;
                 }
                 //trailoai
                 for (int i = 0; i < countNew; i++)
@@ -388,7 +386,7 @@ namespace CRM.DataAccess.DAOs
                 for (int i = 0; i < countItem; i++)
                 {
                     ProductAndQuantity[0, i] = itemDetails[i].PRODUCT_ID;
-                    ProductAndQuantity[1, i] = Convert.ToDouble((itemDetails[i].QUANTITY).ToString());
+                    ProductAndQuantity[1, i] = (double)itemDetails[i].QUANTITY;
                 }
 
                 //trailoai
@@ -496,7 +494,7 @@ namespace CRM.DataAccess.DAOs
                         {
                             loyaltyStarterTmp = loyaltyStarterNew;
                             loyaltyStarterNew = l;
-                            totalPaid = (totalPaid - (double)loyaltyStarterTmp.POINTS_TO_AWARD / (double)loyaltyStarterTmp.EXCHANGE_RATE * 1);
+                            totalPaid = (totalPaid - (double)loyaltyStarterTmp.POINTS_TO_AWARD / (double)loyaltyStarterTmp.EXCHANGE_RATE);
                             // When the remainder is 0 or less, the points from the earlier step
                             // are kept.
                             if (totalPaid > 0)

@@ -68,12 +68,10 @@ namespace CRM.DataAccess.DAOs
 
         public ITEM GetItemByID(long? ID)
         {
-            ITEM result;
             try
             {
                 // A null ID matches no item, so the result is null.
-                result = ITEMS.Where(i => i.ID == ID).FirstOrDefault();
-                return result;
+                return ITEMS.Where(i => i.ID == ID).FirstOrDefault();
             }
             catch
             {

@@ -24,10 +24,9 @@ namespace CRM.DataAccess.DAOs
         {
             try
             {
-                var l = (from t in LOYALTIES
-                         where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
-                         select t).FirstOrDefault();
-                return l;
+                return (from t in LOYALTIES
+                        where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
+                        select t).FirstOrDefault();
             }
             catch
             {
@@ -39,11 +38,10 @@ namespace CRM.DataAccess.DAOs
         {
             try
             {
-                var l = (from t in LOYALTIES
-                         where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
-                         && t.NAME.ToUpper() == name.ToUpper()
-                         select t).FirstOrDefault();
-                return l;
+                return (from t in LOYALTIES
+                        where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
+                        && t.NAME.ToUpper() == name.ToUpper()
+                        select t).FirstOrDefault();
             }
             catch
             {
@@ -55,11 +53,10 @@ namespace CRM.DataAccess.DAOs
         {
             try
             {
-                var l = (from t in LOYALTIES
-                         where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
-                         && t.ID == ID
-                         select t).FirstOrDefault();
-                return l;
+                return (from t in LOYALTIES
+                        where t.ASSIGN_TO_ID == (assignedToID ?? t.ASSIGN_TO_ID)
+                        && t.ID == ID
+                        select t).FirstOrDefault();
             }
             catch
             {
@@ -83,8 +80,7 @@ namespace CRM.DataAccess.DAOs
                 var li = l.ToList();
                 if (li.Count > 0)
                 {
-                    var llst = GetDescLoyaltyList(li);
-                    return llst;
+                    return GetDescLoyaltyList(li);
                 }
                 return null;
             }
@@ -158,8 +154,7 @@ namespace CRM.DataAccess.DAOs
                 var li = l.ToList();
                 if (li.Count > 0)
                 {
-                    var lli = GetAscLoyaltyList(li);
-                    return lli;
+                    return GetAscLoyaltyList(li);
                 }
                 return null;
             }
@@ -208,8 +203,7 @@ namespace CRM.DataAccess.DAOs
                 var li = l.AsNoTracking().ToList();
                 if (li.Count > 0)
                 {
-                    var lli = GetAscLoyaltyList(li);
-                    return lli;
+                    return GetAscLoyaltyList(li);
                 }
                 return null;
             }
@@ -223,10 +217,9 @@ namespace CRM.DataAccess.DAOs
         {
             try
             {
-                var l = (from t in LOYALTIES
-                         where t.ID == ID
-                         select t).FirstOrDefault();
-                return l;
+                return (from t in LOYALTIES
+                        where t.ID == ID
+                        select t).FirstOrDefault();
             }
             catch
             {

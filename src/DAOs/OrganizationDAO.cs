@@ -366,7 +366,7 @@ namespace CRM.DataAccess.DAOs
                             (orgname != "" ? org.ORGANIZATION_NAME.ToUpper().Contains(orgname.ToUpper()) : true) &&
                             (contactnumber != "" ? org.CONTACT_NUMBER.ToUpper().Contains(contactnumber.ToUpper()) : true) &&
                             (primaryemail != "" ? org.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true) &&
-                            ((dateFrom == null || (DateTime?)org.DATE_ENTERED >= dateFrom) && (dateTo == null || (DateTime?)org.DATE_ENTERED < dateTo)))
+                            ((dateFrom == null || org.DATE_ENTERED >= dateFrom) && (dateTo == null || org.DATE_ENTERED < dateTo)))
                             select org;
                 // Read-only snapshot: results are not tracked by this context.
                 List<ORGANIZATION_DETAIL> orgs = query.AsNoTracking().ToList();
@@ -391,7 +391,7 @@ namespace CRM.DataAccess.DAOs
                             (orgname != "" ? org.ORGANIZATION_NAME.ToUpper().Contains(orgname.ToUpper()) : true) &&
                             (contactnumber != "" ? org.CONTACT_NUMBER.ToUpper().Contains(contactnumber.ToUpper()) : true) &&
                             (primaryemail != "" ? org.PRIMARY_EMAIL.ToUpper().Contains(primaryemail.ToUpper()) : true) &&
-                            ((dateFrom == null || (DateTime?)org.DATE_ENTERED >= dateFrom) && (dateTo == null || (DateTime?)org.DATE_ENTERED < dateTo)))
+                            ((dateFrom == null || org.DATE_ENTERED >= dateFrom) && (dateTo == null || org.DATE_ENTERED < dateTo)))
                             select org;
                 List<ORGANIZATION> orgs = query.AsNoTracking().ToList();
                 if (orgs.Count > 0) return orgs;

@@ -52,7 +52,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
             }
 
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -64,11 +64,10 @@ namespace CRM.DataAccess.DAOs
             {
                 // The same assignee rule as GetAllProduct applies; with no ordering, which row
                 // comes first is up to the database.
-                var listResult = this.PRODUCTS.Where(p => p.DELETED == false && p.ASSIGN_TO == (assignedToID == null ? p.ASSIGN_TO : assignedToID)).FirstOrDefault();
-                return listResult;
+                return this.PRODUCTS.Where(p => p.DELETED == false && p.ASSIGN_TO == (assignedToID == null ? p.ASSIGN_TO : assignedToID)).FirstOrDefault();
             }
 
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -86,7 +85,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
             }
 
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -103,7 +102,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
             }
 
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -120,7 +119,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
             }
 
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -138,7 +137,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -156,7 +155,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -173,10 +172,10 @@ namespace CRM.DataAccess.DAOs
                 // dateFrom and excludes dateTo; a null bound leaves that side open.
                 var query = this.PRODUCT_DETAIL.Where(p => p.ASSIGN_TO_ID == (assignTo == null ? p.ASSIGN_TO_ID : assignTo) &&
                                                      (productName != ""
-                                                      ? (p.PRODUCT_NAME.ToUpper().Contains(productName.ToUpper()) ? true : false)
+                                                      ? p.PRODUCT_NAME.ToUpper().Contains(productName.ToUpper())
                                                       : true)
                                     && (partNumber != ""
-                                                      ? (p.PART_NUMBER.ToUpper().Contains(partNumber.ToUpper()) ? true : false)
+                                                      ? p.PART_NUMBER.ToUpper().Contains(partNumber.ToUpper())
                                                       : true) && p.UNIT_PRICE == (unitPrice == null ? p.UNIT_PRICE : unitPrice) 
                                  && ((dateFrom == null || p.DATE_ENTERED >= dateFrom) && (dateTo == null || p.DATE_ENTERED < dateTo)));
                 
@@ -185,7 +184,7 @@ namespace CRM.DataAccess.DAOs
                 return null;
             }
 
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }

@@ -239,13 +239,12 @@ namespace CRM.DataAccess.DAOs
                 var exUser = USERS.Find(user.ID);
                 if (exUser != null)
                 {
-                    USER newUser = exUser;
-                    newUser.DATE_MODIFIED = DateTime.Now;
-                    newUser.USER_HASH = user.USER_HASH;
+                    exUser.DATE_MODIFIED = DateTime.Now;
+                    exUser.USER_HASH = user.USER_HASH;
 
-                    // newUser and exUser are the same tracked object, so the two assignments above
-                    // already change it. SetValues then copies the entity onto itself.
-                    this.Entry(exUser).CurrentValues.SetValues(newUser);
+                    // exUser is the tracked object, so the two assignments above already change
+                    // it. SetValues then copies the entity onto itself.
+                    this.Entry(exUser).CurrentValues.SetValues(exUser);
                     SaveChanges();
                     return 1;
                 }
@@ -379,8 +378,7 @@ namespace CRM.DataAccess.DAOs
             {
                 // FirstOrDefault gives null when there is no detail row for the id, the same
                 // result as an error.
-                var user = q.AsNoTracking().FirstOrDefault();
-                return user;
+                return q.AsNoTracking().FirstOrDefault();
             }
             catch
             {
