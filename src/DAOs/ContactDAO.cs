@@ -421,7 +421,7 @@ namespace CRM.DataAccess.DAOs
                             && (contact.PROCESS_ORDER_FULL_INVOICE_ISSUE == (finalStep == "4" ? (value != null ? value : contact.PROCESS_ORDER_FULL_INVOICE_ISSUE) : contact.PROCESS_ORDER_FULL_INVOICE_ISSUE))
                             && (contact.PAYMENT_COLLECTION == (finalStep == "5" ? (value != null ? value : contact.PAYMENT_COLLECTION) : contact.PAYMENT_COLLECTION)))
                         : false)
-                    : (((contact.IS_CLOSE_CASE == null) || (contact.IS_CLOSE_CASE != null && !contact.IS_CLOSE_CASE.Value)))));
+                    : ((contact.IS_CLOSE_CASE == null) || (contact.IS_CLOSE_CASE != null && !contact.IS_CLOSE_CASE.Value))));
                 List<CONTACT_DETAIL> list = conDetailTBL.AsNoTracking().ToList();
             
                 if (list.Count > 0)

@@ -59,8 +59,8 @@ namespace CRM.DataAccess.DAOs
         {
             try
             {
-                  // The text is returned as stored, without decoding. AsNoTracking means later
-                  // edits to this object are not saved by this context.
+                // The text is returned as stored, without decoding. AsNoTracking means later
+                // edits to this object are not saved by this context.
                 return EMAIL_TEMPLATES.Where(c => c.ID == ID).AsNoTracking().FirstOrDefault();
             }
             catch
